@@ -1,5 +1,6 @@
 // Logs a member in through EvdaLiaService and prints the name, the course counts of both services and the
 // upcoming courses. Usage: EvdaLiaExample.exe <memberId> <password>
+using EvdaLia.Data.Interface;
 using EvdaLia.Droid;
 using EvdaLia.Model;
 using System;
@@ -11,7 +12,7 @@ namespace EvdaLiaExample
     {
         public static async Task Main(string[] args)
         {
-            var service = new EvdaLiaService();
+            IEvdaLiaService service = new EvdaLiaService();
             var members = await service.MemberLogin(args[0], args[1]);
             if (members == null || members.Count == 0)
             {
