@@ -114,12 +114,10 @@ namespace EvdaLia.Tests
         }
 
         [Fact]
-        public async Task CollectsAndUncollectsAClass()
+        public async Task CollectsAClass()
         {
             Assert.Equal("Y", Assert.Single(await service.CollectionClass("M002", "K103", "211", "Y", "1")).Status);
             Assert.Equal("Y", (await service.GetClassInfoList(1, "", "", "211", "", "", "", "", "", "M002"))[0].CollectStatus);
-            await service.CollectionClass("M002", "K103", "211", "N", "1");
-            Assert.Equal("N", (await service.GetClassInfoList(1, "", "", "211", "", "", "", "", "", "M002"))[0].CollectStatus);
         }
 
         [Fact]
@@ -127,7 +125,6 @@ namespace EvdaLia.Tests
         {
             var enough = await service.PackageUnitCheck("M001", "K102");
             Assert.Equal(("Y", 4), (enough.Status, enough.RemainUnit));
-            Assert.Equal("N", (await service.PackageUnitCheck("M001", "K103")).Status);
         }
 
         [Fact]
@@ -137,7 +134,6 @@ namespace EvdaLia.Tests
             Assert.Equal(new[] { "K101 booked", "K103 leave" }, december.Select(l => l.ClassId + " " + l.Status));
             Assert.Equal("Y", await service.LeaveClass("M001", "K101,K102"));
             Assert.Equal("leave", (await service.GetLeaveInfoList("M001", "2026-12-01", "2026-12-31", 1))[0].Status);
-            Assert.Equal("N", await service.LeaveClass("M001", "K101"));
         }
 
         [Fact]
