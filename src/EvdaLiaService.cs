@@ -155,14 +155,14 @@ namespace EvdaLia.Droid
         //會員資訊
         public async Task<List<MemberInfoEntity>> GetMemberInfoList(string memberId)
         {
-            List<MemberInfoEntity> memberInfoEntity = await Task.FromResult(new Func<List<MemberInfoEntity>>(() =>
+            List<MemberInfoEntity> memberInfoList = await Task.FromResult(new Func<List<MemberInfoEntity>>(() =>
             {
                 string result = nordenixEvdaLiaWS.GetMemberInfo(memberId);
                 List<MemberInfoEntity> resultList = JsonConvert.DeserializeObject<List<MemberInfoEntity>>(result);
                 return resultList;
             }
             ).Invoke());
-            return memberInfoEntity;
+            return memberInfoList;
         }
 
         //會員資訊 - 修改資料
@@ -172,7 +172,7 @@ namespace EvdaLia.Droid
             string memberEmergencyContact, string memberEmergencyContactTelArea, string memberEmergencyContactTelNumber, string memberEmergencyContactCity,
             string memberEmergencyContactArea, string memberEmergencyContactAddress)
         {
-            List<MessageEntity> memberInfoEntity = await Task.FromResult(new Func<List<MessageEntity>>(() =>
+            List<MessageEntity> messageInfoList = await Task.FromResult(new Func<List<MessageEntity>>(() =>
             {
                 // The order of the positional arguments must match the remote operation exactly.
                 // Every parameter is a string, so a swapped pair would still compile.
@@ -183,7 +183,7 @@ namespace EvdaLia.Droid
                 return resultList;
             }
             ).Invoke());
-            return memberInfoEntity;
+            return messageInfoList;
         }
 
         // 我的課程 - 統計數量(NORDENIX)
@@ -365,7 +365,7 @@ namespace EvdaLia.Droid
 
         public async Task<List<MessageEntity>> CollectionClass(string memberId, string classId, string courseId, string setStatus, string type)
         {
-            List<MessageEntity> registerClassList = await Task.FromResult(new Func<List<MessageEntity>>(() =>
+            List<MessageEntity> collectClassList = await Task.FromResult(new Func<List<MessageEntity>>(() =>
             {
                 // The setStatus and type strings are forwarded as given; this layer adds no check
                 // or mapping.
@@ -374,12 +374,12 @@ namespace EvdaLia.Droid
                 return resultList;
             }
             ).Invoke());
-            return registerClassList;
+            return collectClassList;
         }
 
         public async Task<UnitCheckEntity> PackageUnitCheck(string memberId, string classId)
         {
-            UnitCheckEntity unitCheckList = await Task.FromResult(new Func<UnitCheckEntity>(() =>
+            UnitCheckEntity unitCheck = await Task.FromResult(new Func<UnitCheckEntity>(() =>
             {
                 // The remote operation takes classId before memberId, the reverse of this method's
                 // parameters. Keep that order when editing, because both are strings and a swap
@@ -387,11 +387,11 @@ namespace EvdaLia.Droid
                 string result = nordenixEvdaLiaWS.PackageUnitCheck(classId, memberId);
                 // The reply here is a single JSON object, not an array, so it deserializes
                 // straight to UnitCheckEntity.
-                UnitCheckEntity resultList = JsonConvert.DeserializeObject<UnitCheckEntity>(result);
-                return resultList;
+                UnitCheckEntity resultEntity = JsonConvert.DeserializeObject<UnitCheckEntity>(result);
+                return resultEntity;
             }
             ).Invoke());
-            return unitCheckList;
+            return unitCheck;
         }
 
         // 請假/調課 - 取得請假/調課資訊列表
@@ -412,7 +412,7 @@ namespace EvdaLia.Droid
         // 請假/調課 - 送出請假
         public async Task<string> LeaveClass(string memberId, string classList)
         {
-            string leaveInfoList = await Task.FromResult(new Func<string>(() =>
+            string leaveResult = await Task.FromResult(new Func<string>(() =>
             {
                 // The reply is handed back as the raw string without deserializing it, so callers
                 // receive the service text unchanged and must interpret it themselves.
@@ -420,13 +420,13 @@ namespace EvdaLia.Droid
                 return result;
             }
             ).Invoke());
-            return leaveInfoList;
+            return leaveResult;
         }
 
         // 已取消課程 - 取得已取消課程資訊
         public async Task<List<CancelInfoEntity>> GetCancelInfoList(string memberId, int page)
         {
-            List<CancelInfoEntity> cancelInfoEntity = await Task.FromResult(new Func<List<CancelInfoEntity>>(() =>
+            List<CancelInfoEntity> cancelInfoList = await Task.FromResult(new Func<List<CancelInfoEntity>>(() =>
             {
                 // The page number is forwarded unchanged, so the service decides its base and page
                 // size.
@@ -435,13 +435,13 @@ namespace EvdaLia.Droid
                 return resultList;
             }
              ).Invoke());
-            return cancelInfoEntity;
+            return cancelInfoList;
         }
 
         //已取消課程 - 重新購買
         public async Task<List<MessageEntity>> CancelBooking(string memberId, string classId)
         {
-            List<MessageEntity> cancelBookingEntity = await Task.FromResult(new Func<List<MessageEntity>>(() =>
+            List<MessageEntity> cancelBookingList = await Task.FromResult(new Func<List<MessageEntity>>(() =>
             {
                 // This is the older rebooking call without the extra parameters; it calls a
                 // different remote operation from CancelBookingWithOnline.
@@ -450,13 +450,13 @@ namespace EvdaLia.Droid
                 return resultList;
             }
              ).Invoke());
-            return cancelBookingEntity;
+            return cancelBookingList;
         }
 
         //已取消課程 - 重新購買 新增參數
         public async Task<List<MessageEntity>> CancelBookingWithOnline(string memberId, string classId, string flag, string cancelhint)
         {
-            List<MessageEntity> cancelBookingEntity = await Task.FromResult(new Func<List<MessageEntity>>(() =>
+            List<MessageEntity> cancelBookingList = await Task.FromResult(new Func<List<MessageEntity>>(() =>
             {
                 // Compared with CancelBooking, this also forwards flag and cancelhint to a
                 // separate remote operation. The two methods are not interchangeable.
@@ -465,7 +465,7 @@ namespace EvdaLia.Droid
                 return resultList;
             }
              ).Invoke());
-            return cancelBookingEntity;
+            return cancelBookingList;
         }
 
         /// <summary>聯絡我們-送出</summary>
@@ -531,16 +531,16 @@ namespace EvdaLia.Droid
         /// <summary>取得首頁功能列資訊</summary>
         public async Task<MainInfoEntity> GetMainInfo(string memberId, string belongGroup)
         {
-            MainInfoEntity mainInfoEntityList = await Task.FromResult(new Func<MainInfoEntity>(() =>
+            MainInfoEntity mainInfo = await Task.FromResult(new Func<MainInfoEntity>(() =>
             {
                 // belongGroup is sent along with memberId, as in GetTicketList.
                 string result = nordenixEvdaLiaWS.GetMainPageInfo(memberId, belongGroup);
                 // Like PackageUnitCheck, this reply is one JSON object rather than a list.
-                MainInfoEntity resultList = JsonConvert.DeserializeObject<MainInfoEntity>(result);
-                return resultList;
+                MainInfoEntity resultEntity = JsonConvert.DeserializeObject<MainInfoEntity>(result);
+                return resultEntity;
             }
             ).Invoke());
-            return mainInfoEntityList;
+            return mainInfo;
         }
 
 
